@@ -950,7 +950,7 @@ namespace TurbineMeterConfiguration
                     // The arguments are passed in the order every gauge length method declares.
                     // The row's delegate alone chooses the formula, so moving a span to another
                     // method changes its result without any change here.
-                    gauge_length = (adjustment.GaugeLengthMethod)(dataModel.ApplicationPipeID, 
+                    gauge_length = adjustment.GaugeLengthMethod(dataModel.ApplicationPipeID, 
                                                                   dataModel.ApplicationPipeOD,
                                                                   adjustment.CageWidth,
                                                                   adjustment.Offset,

@@ -1430,7 +1430,7 @@ namespace TurbineMeterConfiguration
         public void createmeterspec(Meterspec spec)
         {
             // Letter page with 88-point side margins and 10-point top and bottom margins.
-            Document doc = new Document(PageSize.LETTER, 88f, 88f, 10f, 10f);
+            Document doc = new Document(PageSize.Letter, 88f, 88f, 10f, 10f);
 
             // FileMode.Create overwrites any existing file with the same name. doc.Close() also
             // closes this stream.
@@ -1561,6 +1561,8 @@ namespace TurbineMeterConfiguration
                 ProcessStartInfo printProcessInfo = new ProcessStartInfo()
                 {
                     Verb = "print",
+                    // A verb needs the shell, which .NET Framework used by default.
+                    UseShellExecute = true,
                     CreateNoWindow = true,
                     FileName = spec.filename,
                     WindowStyle = ProcessWindowStyle.Hidden

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TurbineMeterConfiguration
+{
+    public partial class App : Application
+    {
+    }
+}
