@@ -1570,8 +1570,8 @@ namespace TurbineMeterConfiguration
             }
             if (sPipeType == "NSF DRANOVIA Copper TEE")
             {
-                sPipeType = "TEE";
-                Console.WriteLine("'Changed pipe type (schedule) from NSF DRANOVIA Copper TEE to TEE ");
+                sPipeType = "Tee";
+                Console.WriteLine("'Changed pipe type (schedule) from NSF DRANOVIA Copper TEE to Tee ");
             }
             if (sPipeOuterDiameter == null)
             {

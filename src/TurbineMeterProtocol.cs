@@ -840,7 +840,8 @@ namespace TurbineMeterConfiguration
 
                                 if (checksum_received == checksum_calcd)
                                 {
-                                    processedLength += dataLength;
+                                    // Points past this frame's END_BYTE.
+                                    processedLength += dataLength + 1;
                                     again = true;
 
                                     switch (currentData[COMMAND_BYTE_POS])
@@ -1013,9 +1014,10 @@ namespace TurbineMeterConfiguration
                 else { }
             }
 
-            // After a complete final frame, processedLength points at that frame's END_BYTE, so
-            // allData.Length equals processedLength + 1 and the buffer is cleared.
-            if (allData.Length > processedLength + 1)
+            // processedLength points past the last whole frame. Every byte after it, even a lone
+            // START_BYTE, is kept for the next call; after a complete final frame, allData.Length
+            // equals processedLength and the buffer is cleared.
+            if (allData.Length > processedLength)
             {
                 int unprocessedLength1 = allData.Length - processedLength;
                 unprocessedReceiveBuffer = new byte[unprocessedLength1];

@@ -26,5 +26,13 @@ namespace TurbineMeterConfiguration.Tests
             codes.Add(PipeSizes.CUSTOM_PIPE_ENTRY.Code);
             Assert.Equal(codes.Count, codes.Distinct().Count());
         }
+
+        [Fact]
+        public void NoDisplayedEntryHasAnOutsideDiameterBelowItsInsideDiameter()
+        {
+            // Set Pipe sends both diameters and Calculate Offline takes the wall from them.
+            Assert.Empty(PipeSizes.pipeSizes.Where(p => p.IsDisplayed && p.OD_inch < p.ID_inch)
+                                            .Select(p => p.Material + " " + p.Designation + " " + p.SizeName));
+        }
     }
 }
