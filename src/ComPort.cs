@@ -46,6 +46,9 @@ namespace TurbineMeterConfiguration
             dataModel = _dataModel;
             mainWindow = _mainWindow;
             lastReceived = DateTime.Now;
+            // Listed at once, on the UI thread, so that the port picker can select the port that
+            // MainWindow names next.
+            updatePortsAvailable(SerialPort.GetPortNames());
 
             // Each tick restarts the timer when it is done, so ticks never overlap.
             portTimer = new System.Timers.Timer(PORT_TIMER_MS);
