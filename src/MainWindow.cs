@@ -1491,6 +1491,8 @@ namespace TurbineMeterConfiguration
             dataModel.SetDataRestoreRequest(false);
             dataModel.SetDataReloadRequest(false);
             dataModel.SetDataSaveRequest(false);
+            dataModel.CSVDataLoadedFlag = false;
+            button_LoadData.IsEnabled = true;
             button_CancelLoadData.Visibility = Visibility.Hidden;
             button_RestoreData.IsEnabled = false;
             // This ends the timeout pause started by the Load button.
@@ -2254,6 +2256,7 @@ namespace TurbineMeterConfiguration
             textBox_NAV_scaledmult.Text = "";
             textBox_NAV_scaledunit.Text = "";
             textBox_NAV_PipeOD.Text = "";
+            textBox_NAV_PipeID.Text = "";
             textBox_NAV_meterLength.Text = "";
             textBox_NAV_MeterFactor.Text = "";
             textBox_NAV_MeterFactorUnits.Text = "";
