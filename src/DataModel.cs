@@ -503,7 +503,8 @@ namespace TurbineMeterConfiguration
                 if (value != modelLegacy)
                 {
                     modelLegacy = value;
-                    OnPropertyChanged("modelLegacy");
+                    OnPropertyChanged("ModelLegacy");
+                    OnPropertyChanged("NotModelLegacy");
                 }
             }
         }
@@ -1289,8 +1290,8 @@ namespace TurbineMeterConfiguration
                     }
                     else if ((volumeRateUnits >= MIN_USER_DEFINED_VOLUME_RATE_UNITS) && (volumeRateUnits <= MAX_USER_DEFINED_VOLUME_RATE_UNITS))
                     {
-                        // The label is copied at the moment the unit code changes, not linked to
-                        // the label property.
+                        // The label is copied here, and again by the label's setter whenever
+                        // the label changes while a user-defined code is selected.
                         VolumeRateVolumeUnits = FullScaleFlowRateUserDefinedVolumeUnits;
                     }
                     else
@@ -1324,6 +1325,12 @@ namespace TurbineMeterConfiguration
                 {
                     fullScaleFlowRateUserDefinedVolumeUnits = value;
                     OnPropertyChanged("FullScaleFlowRateUserDefinedVolumeUnits");
+                    // parseMessage reads the unit code before the label, so the displayed label
+                    // follows the label as well as the code.
+                    if ((volumeRateUnits >= MIN_USER_DEFINED_VOLUME_RATE_UNITS) && (volumeRateUnits <= MAX_USER_DEFINED_VOLUME_RATE_UNITS))
+                    {
+                        VolumeRateVolumeUnits = value;
+                    }
                 }
             }
         }
