@@ -94,7 +94,7 @@ namespace TurbineMeterConfiguration
         public static int SCALED_OUTPUT_MULTIPLIER_OFFSET = -1;
         public static int SCALED_OUTPUT_TIMING_OFFSET = -1;
         public static int VOLUME_UNITS_OFFSET = 9562;
-        private static int VOLUME_RATE_UNITS_OFFSET = 9534;
+        public static int VOLUME_RATE_UNITS_OFFSET = 9534;
 
         public const int METER_TYPE_EMPTY = 0;
         public const int METER_TYPE_NOT_SELECTED = 1;

@@ -268,17 +268,23 @@ namespace TurbineMeterConfiguration
         }
         private void ButtonStartBootLoad_Click(object sender, RoutedEventArgs e)
         {
+            BinaryReader binFileContents = null;
             try
             {
                 // BootLoading is set before the file is opened. A null path or a missing file
                 // throws, and the catch clears the flag again.
                 this.dataModel.BootLoading = true;
-                // The reader is not disposed here; bootLoadApplication receives the open stream.
-                BinaryReader binFileContents = new BinaryReader(File.OpenRead(this.dataModel.BootLoadFilePath));
+                // bootLoadApplication receives the open stream; it is closed here only when
+                // bootLoadApplication throws.
+                binFileContents = new BinaryReader(File.OpenRead(this.dataModel.BootLoadFilePath));
                 this.turbineMeterProtocol.bootLoadApplication(binFileContents);
             }
             catch (Exception exc)
             {
+                if (binFileContents != null)
+                {
+                    binFileContents.Close();
+                }
                 this.dataModel.BootLoading = false;
             }
         }
@@ -1438,7 +1444,7 @@ namespace TurbineMeterConfiguration
             // Single quote characters are trimmed only at the ends of the serial number.
             String serialnumber = dataModel.SerialNumber.Trim(new Char[] { '\'' });
             turbineMeterProtocol.setSerialNumber(serialnumber);
-            // There are 24 pauses of 100 ms, so the UI thread blocks for about 2.4 s. Values are
+            // There are 28 pauses of 100 ms, so the UI thread blocks for about 2.8 s. Values are
             // sent straight from the data model without the range checks used by the Set buttons.
             System.Threading.Thread.Sleep(100);
             turbineMeterProtocol.setMeterType(dataModel.MeterType.ToString());
@@ -1486,7 +1492,17 @@ namespace TurbineMeterConfiguration
             System.Threading.Thread.Sleep(100);
             turbineMeterProtocol.setAnalogOutputMinDACValue(dataModel.AnalogOutputMinDACValue.ToString());
             System.Threading.Thread.Sleep(100);
-            turbineMeterProtocol.setAnalogOutputMinDACValue(dataModel.AnalogOutputMinDACValue.ToString());
+            // The pipe and the user-defined units loaded from the file, sent like NAV data's
+            // custom pipe: OD, ID, then the selection type.
+            turbineMeterProtocol.setApplicationPipeOD(dataModel.ApplicationPipeOD.ToString());
+            System.Threading.Thread.Sleep(100);
+            turbineMeterProtocol.setApplicationPipeID(dataModel.ApplicationPipeID.ToString());
+            System.Threading.Thread.Sleep(100);
+            turbineMeterProtocol.setPipeSelectionType("" + dataModel.PipeSelectionType);
+            System.Threading.Thread.Sleep(100);
+            turbineMeterProtocol.setFullScaleFlowRateUserDefinedVolumeUnits("" + dataModel.FullScaleFlowRateUserDefinedVolumeUnits);
+            System.Threading.Thread.Sleep(100);
+            turbineMeterProtocol.setFullScaleFlowRateUserDefinedVolumeUnitsConversionFactor(dataModel.FullScaleFlowRateUserDefinedVolumeUnitsConversionFactor.ToString());
             System.Threading.Thread.Sleep(100);
             dataModel.SetDataRestoreRequest(false);
             dataModel.SetDataReloadRequest(false);
@@ -2004,7 +2020,7 @@ namespace TurbineMeterConfiguration
                 int match1;
                 // Each index is selected in turn and its displayed text is compared with the
                 // lowercased NAV flow units. match1 stops at the matching index, or ends at
-                // Items.Count when nothing matches.
+                // Items.Count when nothing matches, and then gpm, selected above, is sent.
                 for (match1 = 0; match1 < comboBox_volumeRateUnitsNew.Items.Count; match1++)
                 {
                     this.comboBox_volumeRateUnitsNew.SelectedIndex = match1;
@@ -2013,7 +2029,10 @@ namespace TurbineMeterConfiguration
                         break;
                     }
                 }
-                this.comboBox_volumeRateUnitsNew.SelectedIndex = match1;
+                if (match1 == comboBox_volumeRateUnitsNew.Items.Count)
+                    this.comboBox_volumeRateUnitsNew.SelectedItem = "gpm";
+                else
+                    this.comboBox_volumeRateUnitsNew.SelectedIndex = match1;
                 this.turbineMeterProtocol.setVolumeRateUnits("" + this.comboBox_volumeRateUnitsNew.SelectedIndex);
                 ProgressBarNAV.Value++;
                 ProgressBarNAV.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Render, EmptyDelegate);
@@ -2027,6 +2046,7 @@ namespace TurbineMeterConfiguration
             catch (Exception ex)
             {
                 System.Console.WriteLine("Exception caugt in button_SendNAVData_Click: {0}", ex);
+                System.Windows.MessageBox.Show("Sending NAV data to the meter failed, so it may be only partly configured. Please send it again. Error Detail: " + ex.Message, "WARNING", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             ProgressBarNAV.Visibility = Visibility.Hidden;
         }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Globalization;
 using System.Text;
 using System.Windows;
 using System.Timers;
@@ -157,7 +159,7 @@ namespace TurbineMeterConfiguration
         private static ushort sequenceNumber;
         private static ushort bootLoadSequenceNumber;
 
-        private Queue<byte[]> messageQueue;
+        private ConcurrentQueue<byte[]> messageQueue;
         private byte[] currentMessage;
 
         // Headers
@@ -205,8 +207,9 @@ namespace TurbineMeterConfiguration
 
             queueTimer.Start();
 
-            // This is only the starting capacity; the queue grows beyond MESSAGE_QUEUE_SIZE.
-            messageQueue = new Queue<byte[]>(MESSAGE_QUEUE_SIZE);
+            // The UI, serial and timer threads all use the queue, so it is a concurrent one. It
+            // has no capacity; MESSAGE_QUEUE_SIZE is not used.
+            messageQueue = new ConcurrentQueue<byte[]>();
 
             dataModel.StateText = bootLoadState.ToString();
         }
@@ -233,10 +236,9 @@ namespace TurbineMeterConfiguration
         /// </summary>
         private void queueTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (messageQueue.Count > 0)
+            byte[] message;
+            if (messageQueue.TryDequeue(out message))
             {
-                byte[] message = messageQueue.Dequeue();
-
                 SnapshotAndSendMessage(message);
             }
         }
@@ -254,12 +256,16 @@ namespace TurbineMeterConfiguration
         /// <summary>
         /// Records the sequence number just used, which the matching response must carry. Call this
         /// right after building the message, before any other builder increments sequenceNumber.
+        /// The message timeout starts again with every boot-load frame, so a frame that gets no
+        /// reply is resent, and the load is cancelled after MAX_RETRIES.
         /// </summary>
         protected void SnapshotAndSendBootLoadMessage(byte[] message)
         {
             if (sequenceNumber > 127) { }
             bootLoadSequenceNumber = sequenceNumber;
             currentMessage = message;
+            bootLoadMessageTimer.Stop();
+            bootLoadMessageTimer.Start();
             comPort.Send(message);
         }
 
@@ -615,6 +621,7 @@ namespace TurbineMeterConfiguration
         {
             bootLoadFileReader = binaryReader;
             bootLoadState = BootLoadState_t.UNLOCK;
+            resendCount = 0;
 
             string stateText = bootLoadState.ToString();
 
@@ -735,6 +742,7 @@ namespace TurbineMeterConfiguration
                 case BootLoadState_t.START_APPLICATION:
                     bootLoadState = BootLoadState_t.IDLE;
 
+                    bootLoadMessageTimer.Stop();
                     dataModel.BootLoading = false;
                     comPort.resetConnectionStatus();
                     break;
@@ -763,6 +771,7 @@ namespace TurbineMeterConfiguration
 
             if (resendCount >= MAX_RETRIES)
             {
+                bootLoadMessageTimer.Stop();
                 byte[] message = getBootLoadApplicationDownloadCancelMessage();
                 SnapshotAndSendMessage(message);
                 dataModel.BootLoading = false;
@@ -1419,8 +1428,8 @@ namespace TurbineMeterConfiguration
                 (((DateTime.Now.Year == dataModel.LastProgramDate.Year) && (DateTime.Now.Month == dataModel.LastProgramDate.Month) &&
             (DateTime.Now.Day == dataModel.LastProgramDate.Day)) == false)) {
 
-            // In a custom format, "/" stands for the current culture's date separator.
-            string nowDateString = DateTime.Now.ToString("MM/dd/yyyy");
+            // The invariant culture keeps "/" as the separator whatever the PC's regional settings.
+            string nowDateString = DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             byte[] messageToSend = getApplicationSetParameterStringMessage(PARAM_ID_LastProgramDate_hold, nowDateString);
             messageQueue.Enqueue(messageToSend); }
 
@@ -1435,8 +1444,9 @@ namespace TurbineMeterConfiguration
             Document doc = new Document(PageSize.Letter, 88f, 88f, 10f, 10f);
 
             // FileMode.Create overwrites any existing file with the same name. doc.Close() also
-            // closes this stream.
-            PdfWriter pdf_writer = PdfWriter.GetInstance(doc, new FileStream(spec.filename, FileMode.Create));
+            // closes this stream; the using closes it when an exception ends the method early.
+            using FileStream specStream = new FileStream(spec.filename, FileMode.Create);
+            PdfWriter pdf_writer = PdfWriter.GetInstance(doc, specStream);
 
             doc.Open();
             
@@ -1610,7 +1620,9 @@ namespace TurbineMeterConfiguration
                 pos += data.Length + 1;
                 setSerialNumber(data);
 
-                // Three Int32 fields in machine byte order, 12 bytes in all: day, month, year.
+                // Three Int32 fields in machine byte order, 12 bytes in all, in parseMessage's
+                // order: year, month, day. So "day" holds the year and "year" the day, and the
+                // text goes out as month/day/year.
                 int day = BitConverter.ToInt32(buffer, pos);
                 int month = BitConverter.ToInt32(buffer, (pos + 4));
                 int year = BitConverter.ToInt32(buffer, (pos + 8));
@@ -1635,8 +1647,8 @@ namespace TurbineMeterConfiguration
 
                 for (int i = 0; i < 4; i++) pipetypearr[i] = buffer[pos + i];
 
-                // The four raw bytes are sent as UTF-8 text and are not converted to an integer.
-                data = Encoding.UTF8.GetString(pipetypearr, 0, 4);
+                // The four bytes are an Int32, sent as its decimal text like the Set buttons send.
+                data = BitConverter.ToInt32(pipetypearr, 0).ToString();
                 setPipeSelectionType(data);
                 pos += 4;
 
@@ -1685,7 +1697,8 @@ namespace TurbineMeterConfiguration
 
                 for (int i = 0; i < 4; i++) pipetypearr[i] = buffer[pos + i];
 
-                data = Encoding.UTF8.GetString(pipetypearr, 0, 4);
+                // The unit code carries DataModel's offset, which parseMessage also removes.
+                data = (BitConverter.ToInt32(pipetypearr, 0) - DataModel.VOLUME_RATE_UNITS_OFFSET).ToString();
                 setVolumeRateUnits(data);
                 pos += 4;
 
@@ -1846,8 +1859,9 @@ namespace TurbineMeterConfiguration
                 // still sent.
                 dataModel.RawDataLoadedFlag = false;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageBox.Show("Restoring the RAW data stopped; the values before the failure were sent to the meter. Error Detail: " + e.Message, "WARNING", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
     }
