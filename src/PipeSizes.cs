@@ -165,7 +165,7 @@ namespace TurbineMeterConfiguration
     new PipeSizes_t(        "Copper"        , "Type X"   , "   6"           , "1/8"         ,false  , 0.250 , 0.236 ,       6.000 , 0.024	,  0.189	,  4.800    , false , 0.0 ),
     new PipeSizes_t(        "Copper"        , "Type X"   , "   8"           , "1/4"         ,false  , 0.375 , 0.315 ,       8.000 , 0.024	,  0.268	,  6.800    , false , 0.0 ),
     new PipeSizes_t(        "Copper"        , "Type X"   , "  12"           , "1/2"         ,false  , 0.500 , 0.472 ,      12.000 , 0.024	,  0.425	,  10.800   , false , 0.0 ),
-    new PipeSizes_t(        "Copper"        , "Type X"   , "  22"           , "7/8"         ,false  , 0.750 , 0.866 ,      55.000 , 0.065	,  0.425	,  20.200   , false , 0.0 ),
+    new PipeSizes_t(        "Copper"        , "Type X"   , "  22"           , "7/8"         ,false  , 0.750 , 0.866 ,      55.000 , 0.065	,  0.795	,  20.200   , false , 0.0 ),
     new PipeSizes_t(        "Copper"        , "Type X"   , "  28"           , ""            ,false  , 1.000 , 1.102 ,      28.000 , 0.065	,  1.032	,  26.200   , false , 0.0 ),
     new PipeSizes_t(        "Copper"        , "Type X"   , "  35"           , "1 1/4"       , true  , 1.250 , 1.378 ,      35.000 , 0.065	,  1.284	,  32.600   , false , 0.0 ),
     new PipeSizes_t(        "Copper"        , "Type X"   , "  42"           , "1 1/2"       , true  , 1.500 , 1.654 ,      42.000 , 0.072	,  1.559	,  39.600   , false , 0.0 ),
